@@ -11,7 +11,7 @@ namespace ImageViews.Rounded
     /// The Java class already exists in the bound library, so no Java wrapper class is generated
     /// for it. This attribute maps the managed type to that Java name.
     /// </summary>
-    [global::Android.Runtime.Register("com/makeramen/roundedimageview/RoundedTransformationBuilder", DoNotGenerateAcw = true)]
+    [global::Android.Runtime.Register("com/selvitix/roundedimageview/RoundedTransformationBuilder", DoNotGenerateAcw = true)]
     public sealed class RoundedTransformationBuilder : global::Java.Lang.Object
     {
         /// <summary>
@@ -23,7 +23,7 @@ namespace ImageViews.Rounded
         {
             get
             {
-                return JNIEnv.FindClass("com/makeramen/roundedimageview/RoundedTransformationBuilder", ref java_class_handle);
+                return JNIEnv.FindClass("com/selvitix/roundedimageview/RoundedTransformationBuilder", ref java_class_handle);
             }
         }
 
@@ -84,11 +84,11 @@ namespace ImageViews.Rounded
         /// Each setter returns the builder from the Java side, so calls can be chained. The final
         /// Build call produces the transformation.
         /// </summary>
-        [global::Android.Runtime.Register("borderColor", "(Landroid/content/res/ColorStateList;)Lcom/makeramen/roundedimageview/RoundedTransformationBuilder;", "")]
+        [global::Android.Runtime.Register("borderColor", "(Landroid/content/res/ColorStateList;)Lcom/selvitix/roundedimageview/RoundedTransformationBuilder;", "")]
         public unsafe ImageViews.Rounded.RoundedTransformationBuilder BorderColor(global::Android.Content.Res.ColorStateList colors)
         {
             if (id_borderColor_Landroid_content_res_ColorStateList_ == IntPtr.Zero)
-                id_borderColor_Landroid_content_res_ColorStateList_ = JNIEnv.GetMethodID(class_ref, "borderColor", "(Landroid/content/res/ColorStateList;)Lcom/makeramen/roundedimageview/RoundedTransformationBuilder;");
+                id_borderColor_Landroid_content_res_ColorStateList_ = JNIEnv.GetMethodID(class_ref, "borderColor", "(Landroid/content/res/ColorStateList;)Lcom/selvitix/roundedimageview/RoundedTransformationBuilder;");
             // The argument array is sized and filled in the exact order of the JNI signature. An
             // extra or missing slot would pass the wrong values to Java.
             JValue* __args = stackalloc JValue [1];
@@ -105,11 +105,11 @@ namespace ImageViews.Rounded
 
 
         static IntPtr id_borderColor_I;
-        [global::Android.Runtime.Register("borderColor", "(I)Lcom/makeramen/roundedimageview/RoundedTransformationBuilder;", "")]
+        [global::Android.Runtime.Register("borderColor", "(I)Lcom/selvitix/roundedimageview/RoundedTransformationBuilder;", "")]
         public unsafe ImageViews.Rounded.RoundedTransformationBuilder BorderColor(int color)
         {
             if (id_borderColor_I == IntPtr.Zero)
-                id_borderColor_I = JNIEnv.GetMethodID(class_ref, "borderColor", "(I)Lcom/makeramen/roundedimageview/RoundedTransformationBuilder;");
+                id_borderColor_I = JNIEnv.GetMethodID(class_ref, "borderColor", "(I)Lcom/selvitix/roundedimageview/RoundedTransformationBuilder;");
             JValue* __args = stackalloc JValue [1];
             __args [0] = new JValue (color);
             return global::Java.Lang.Object.GetObject<ImageViews.Rounded.RoundedTransformationBuilder>(JNIEnv.CallObjectMethod (Handle, id_borderColor_I, __args), JniHandleOwnership.TransferLocalRef);
@@ -117,11 +117,11 @@ namespace ImageViews.Rounded
 
 
         static IntPtr id_borderWidth_F;
-        [global::Android.Runtime.Register("borderWidth", "(F)Lcom/makeramen/roundedimageview/RoundedTransformationBuilder;", "")]
+        [global::Android.Runtime.Register("borderWidth", "(F)Lcom/selvitix/roundedimageview/RoundedTransformationBuilder;", "")]
         public unsafe ImageViews.Rounded.RoundedTransformationBuilder BorderWidth(float width)
         {
             if (id_borderWidth_F == IntPtr.Zero)
-                id_borderWidth_F = JNIEnv.GetMethodID(class_ref, "borderWidth", "(F)Lcom/makeramen/roundedimageview/RoundedTransformationBuilder;");
+                id_borderWidth_F = JNIEnv.GetMethodID(class_ref, "borderWidth", "(F)Lcom/selvitix/roundedimageview/RoundedTransformationBuilder;");
             JValue* __args = stackalloc JValue [1];
             __args [0] = new JValue (width);
             return global::Java.Lang.Object.GetObject<ImageViews.Rounded.RoundedTransformationBuilder>(JNIEnv.CallObjectMethod (Handle, id_borderWidth_F, __args), JniHandleOwnership.TransferLocalRef);
@@ -129,11 +129,11 @@ namespace ImageViews.Rounded
 
 
         static IntPtr id_borderWidthDp_F;
-        [global::Android.Runtime.Register("borderWidthDp", "(F)Lcom/makeramen/roundedimageview/RoundedTransformationBuilder;", "")]
+        [global::Android.Runtime.Register("borderWidthDp", "(F)Lcom/selvitix/roundedimageview/RoundedTransformationBuilder;", "")]
         public unsafe ImageViews.Rounded.RoundedTransformationBuilder BorderWidthDp(float width)
         {
             if (id_borderWidthDp_F == IntPtr.Zero)
-                id_borderWidthDp_F = JNIEnv.GetMethodID(class_ref, "borderWidthDp", "(F)Lcom/makeramen/roundedimageview/RoundedTransformationBuilder;");
+                id_borderWidthDp_F = JNIEnv.GetMethodID(class_ref, "borderWidthDp", "(F)Lcom/selvitix/roundedimageview/RoundedTransformationBuilder;");
             JValue* __args = stackalloc JValue [1];
             __args [0] = new JValue (width);
             return global::Java.Lang.Object.GetObject<ImageViews.Rounded.RoundedTransformationBuilder>(JNIEnv.CallObjectMethod (Handle, id_borderWidthDp_F, __args), JniHandleOwnership.TransferLocalRef);
@@ -155,11 +155,11 @@ namespace ImageViews.Rounded
 
 
         static IntPtr id_cornerRadius_F;
-        [global::Android.Runtime.Register("cornerRadius", "(F)Lcom/makeramen/roundedimageview/RoundedTransformationBuilder;", "")]
+        [global::Android.Runtime.Register("cornerRadius", "(F)Lcom/selvitix/roundedimageview/RoundedTransformationBuilder;", "")]
         public unsafe ImageViews.Rounded.RoundedTransformationBuilder CornerRadius(float radius)
         {
             if (id_cornerRadius_F == IntPtr.Zero)
-                id_cornerRadius_F = JNIEnv.GetMethodID(class_ref, "cornerRadius", "(F)Lcom/makeramen/roundedimageview/RoundedTransformationBuilder;");
+                id_cornerRadius_F = JNIEnv.GetMethodID(class_ref, "cornerRadius", "(F)Lcom/selvitix/roundedimageview/RoundedTransformationBuilder;");
             JValue* __args = stackalloc JValue [1];
             __args [0] = new JValue (radius);
             return global::Java.Lang.Object.GetObject<ImageViews.Rounded.RoundedTransformationBuilder>(JNIEnv.CallObjectMethod (Handle, id_cornerRadius_F, __args), JniHandleOwnership.TransferLocalRef);
@@ -167,11 +167,11 @@ namespace ImageViews.Rounded
 
 
         static IntPtr id_cornerRadius_IF;
-        [global::Android.Runtime.Register("cornerRadius", "(IF)Lcom/makeramen/roundedimageview/RoundedTransformationBuilder;", "")]
+        [global::Android.Runtime.Register("cornerRadius", "(IF)Lcom/selvitix/roundedimageview/RoundedTransformationBuilder;", "")]
         public unsafe ImageViews.Rounded.RoundedTransformationBuilder CornerRadius(int corner, float radius)
         {
             if (id_cornerRadius_IF == IntPtr.Zero)
-                id_cornerRadius_IF = JNIEnv.GetMethodID(class_ref, "cornerRadius", "(IF)Lcom/makeramen/roundedimageview/RoundedTransformationBuilder;");
+                id_cornerRadius_IF = JNIEnv.GetMethodID(class_ref, "cornerRadius", "(IF)Lcom/selvitix/roundedimageview/RoundedTransformationBuilder;");
             JValue* __args = stackalloc JValue [2];
             __args [0] = new JValue (corner);
             __args [1] = new JValue (radius);
@@ -180,11 +180,11 @@ namespace ImageViews.Rounded
 
 
         static IntPtr id_cornerRadiusDp_F;
-        [global::Android.Runtime.Register("cornerRadiusDp", "(F)Lcom/makeramen/roundedimageview/RoundedTransformationBuilder;", "")]
+        [global::Android.Runtime.Register("cornerRadiusDp", "(F)Lcom/selvitix/roundedimageview/RoundedTransformationBuilder;", "")]
         public unsafe ImageViews.Rounded.RoundedTransformationBuilder CornerRadiusDp(float radius)
         {
             if (id_cornerRadiusDp_F == IntPtr.Zero)
-                id_cornerRadiusDp_F = JNIEnv.GetMethodID(class_ref, "cornerRadiusDp", "(F)Lcom/makeramen/roundedimageview/RoundedTransformationBuilder;");
+                id_cornerRadiusDp_F = JNIEnv.GetMethodID(class_ref, "cornerRadiusDp", "(F)Lcom/selvitix/roundedimageview/RoundedTransformationBuilder;");
             JValue* __args = stackalloc JValue [1];
             __args [0] = new JValue (radius);
             return global::Java.Lang.Object.GetObject<ImageViews.Rounded.RoundedTransformationBuilder>(JNIEnv.CallObjectMethod (Handle, id_cornerRadiusDp_F, __args), JniHandleOwnership.TransferLocalRef);
@@ -192,11 +192,11 @@ namespace ImageViews.Rounded
 
 
         static IntPtr id_cornerRadiusDp_IF;
-        [global::Android.Runtime.Register("cornerRadiusDp", "(IF)Lcom/makeramen/roundedimageview/RoundedTransformationBuilder;", "")]
+        [global::Android.Runtime.Register("cornerRadiusDp", "(IF)Lcom/selvitix/roundedimageview/RoundedTransformationBuilder;", "")]
         public unsafe ImageViews.Rounded.RoundedTransformationBuilder CornerRadiusDp(int corner, float radius)
         {
             if (id_cornerRadiusDp_IF == IntPtr.Zero)
-                id_cornerRadiusDp_IF = JNIEnv.GetMethodID(class_ref, "cornerRadiusDp", "(IF)Lcom/makeramen/roundedimageview/RoundedTransformationBuilder;");
+                id_cornerRadiusDp_IF = JNIEnv.GetMethodID(class_ref, "cornerRadiusDp", "(IF)Lcom/selvitix/roundedimageview/RoundedTransformationBuilder;");
             JValue* __args = stackalloc JValue [2];
             __args [0] = new JValue (corner);
             __args [1] = new JValue (radius);
@@ -205,11 +205,11 @@ namespace ImageViews.Rounded
 
 
         static IntPtr id_oval_Z;
-        [global::Android.Runtime.Register("oval", "(Z)Lcom/makeramen/roundedimageview/RoundedTransformationBuilder;", "")]
+        [global::Android.Runtime.Register("oval", "(Z)Lcom/selvitix/roundedimageview/RoundedTransformationBuilder;", "")]
         public unsafe ImageViews.Rounded.RoundedTransformationBuilder Oval(bool oval)
         {
             if (id_oval_Z == IntPtr.Zero)
-                id_oval_Z = JNIEnv.GetMethodID(class_ref, "oval", "(Z)Lcom/makeramen/roundedimageview/RoundedTransformationBuilder;");
+                id_oval_Z = JNIEnv.GetMethodID(class_ref, "oval", "(Z)Lcom/selvitix/roundedimageview/RoundedTransformationBuilder;");
             JValue* __args = stackalloc JValue [1];
             __args [0] = new JValue (oval);
             return global::Java.Lang.Object.GetObject<ImageViews.Rounded.RoundedTransformationBuilder>(JNIEnv.CallObjectMethod (Handle, id_oval_Z, __args), JniHandleOwnership.TransferLocalRef);
@@ -217,11 +217,11 @@ namespace ImageViews.Rounded
 
 
         static IntPtr id_scaleType_Landroid_widget_ImageView_ScaleType_;
-        [global::Android.Runtime.Register("scaleType", "(Landroid/widget/ImageView$ScaleType;)Lcom/makeramen/roundedimageview/RoundedTransformationBuilder;", "")]
+        [global::Android.Runtime.Register("scaleType", "(Landroid/widget/ImageView$ScaleType;)Lcom/selvitix/roundedimageview/RoundedTransformationBuilder;", "")]
         public unsafe ImageViews.Rounded.RoundedTransformationBuilder ScaleType(global::Android.Widget.ImageView.ScaleType scaleType)
         {
             if (id_scaleType_Landroid_widget_ImageView_ScaleType_ == IntPtr.Zero)
-                id_scaleType_Landroid_widget_ImageView_ScaleType_ = JNIEnv.GetMethodID(class_ref, "scaleType", "(Landroid/widget/ImageView$ScaleType;)Lcom/makeramen/roundedimageview/RoundedTransformationBuilder;");
+                id_scaleType_Landroid_widget_ImageView_ScaleType_ = JNIEnv.GetMethodID(class_ref, "scaleType", "(Landroid/widget/ImageView$ScaleType;)Lcom/selvitix/roundedimageview/RoundedTransformationBuilder;");
             JValue* __args = stackalloc JValue [1];
             __args [0] = new JValue (scaleType);
             var __rm = global::Java.Lang.Object.GetObject<ImageViews.Rounded.RoundedTransformationBuilder>(JNIEnv.CallObjectMethod (Handle, id_scaleType_Landroid_widget_ImageView_ScaleType_, __args), JniHandleOwnership.TransferLocalRef);
