@@ -106,7 +106,8 @@ namespace Android.Runtime {
 					return peer;
 			var java = Resolve (handle);
 			var name = java?.GetType ().GetCustomAttribute<RegisterAttribute> (false)?.Name;
-			var binding = name == null ? null : Registered (bindingTypes, name, AppDomain.CurrentDomain.GetAssemblies (), acw: false);
+			var bindings = AppDomain.CurrentDomain.GetAssemblies ().Where (a => !a.IsDynamic && a.GetReferencedAssemblies ().Any (r => r.Name == typeof (JNIEnv).Assembly.GetName ().Name));
+			var binding = name == null ? null : Registered (bindingTypes, name, bindings, acw: false);
 			if (binding == null || !type.IsAssignableFrom (binding))
 				return java;
 			return Activator.CreateInstance (binding, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object [] { handle, JniHandleOwnership.DoNotTransfer }, null);

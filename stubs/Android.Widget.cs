@@ -1,6 +1,6 @@
 // Stand-in of Mono.Android's Android.Views.View and Android.Widget.ImageView: a view keeps its Context, its
-// background and, as an ImageView, its image. On a managed peer (a binding's view) the image and background
-// members reach the Java object behind it.
+// background (set through a view's own SetBackground) and, as an ImageView, its image. On a managed peer (a
+// binding's view) the image and background members reach the Java object behind it.
 using System;
 using Android.Content;
 using Android.Content.Res;
@@ -35,7 +35,7 @@ namespace Android.Views {
 					return GetObject<Drawable> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (JNIEnv.GetObjectClass (Handle), "getBackground", "()Landroid/graphics/drawable/Drawable;")), JniHandleOwnership.TransferLocalRef);
 				return background;
 			}
-			set { background = value; }
+			internal set { background = value; }
 		}
 	}
 }
@@ -75,17 +75,8 @@ namespace Android.Widget {
 			this.drawable = drawable;
 		}
 
-		[Register ("setImageBitmap", "(Landroid/graphics/Bitmap;)V", "")]
-		public virtual unsafe void SetImageBitmap (Bitmap? bm)
-		{
-			if (IsPeer) {
-				JValue* args = stackalloc JValue [1];
-				args [0] = new JValue (bm);
-				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (JNIEnv.GetObjectClass (Handle), "setImageBitmap", "(Landroid/graphics/Bitmap;)V"), args);
-				return;
-			}
-			SetImageDrawable (bm == null ? null : new BitmapDrawable (bm));
-		}
+		// On a managed peer, SetImageDrawable takes the BitmapDrawable to the Java object.
+		public virtual void SetImageBitmap (Bitmap? bm) => SetImageDrawable (bm == null ? null : new BitmapDrawable (bm));
 
 		public sealed class ScaleType : Java.Lang.Enum {
 
