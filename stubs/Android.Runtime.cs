@@ -107,22 +107,22 @@ namespace Android.Runtime {
 			var java = Resolve (handle);
 			var name = java?.GetType ().GetCustomAttribute<RegisterAttribute> (false)?.Name;
 			var bindings = AppDomain.CurrentDomain.GetAssemblies ().Where (a => !a.IsDynamic && a.GetReferencedAssemblies ().Any (r => r.Name == typeof (JNIEnv).Assembly.GetName ().Name));
-			var binding = name == null ? null : Registered (bindingTypes, name, bindings, acw: false);
+			var binding = name == null ? null : Registered (bindingTypes, name, bindings, javaClass: false);
 			if (binding == null || !type.IsAssignableFrom (binding))
 				return java;
 			return Activator.CreateInstance (binding, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object [] { handle, JniHandleOwnership.DoNotTransfer }, null);
 		}
 
-		static Type? Registered (Dictionary<string, Type?> cache, string name, IEnumerable<Assembly> assemblies, bool acw)
+		static Type? Registered (Dictionary<string, Type?> cache, string name, IEnumerable<Assembly> assemblies, bool javaClass)
 		{
 			lock (gate) {
 				if (!cache.TryGetValue (name, out var type))
-					cache [name] = type = assemblies.SelectMany (a => a.GetTypes ()).FirstOrDefault (t => t.GetCustomAttribute<RegisterAttribute> (false) is RegisterAttribute r && r.Name == name && r.DoNotGenerateAcw != acw);
+					cache [name] = type = assemblies.SelectMany (a => a.GetTypes ()).FirstOrDefault (t => t.GetCustomAttribute<RegisterAttribute> (false) is RegisterAttribute r && r.Name == name && r.DoNotGenerateAcw != javaClass);
 				return type;
 			}
 		}
 
-		static Type? JavaClass (string name) => Registered (javaClasses, name, new [] { typeof (JNIEnv).Assembly }, acw: true);
+		static Type? JavaClass (string name) => Registered (javaClasses, name, new [] { typeof (JNIEnv).Assembly }, javaClass: true);
 
 		public static IntPtr FindClass (string classname, ref IntPtr cachedJniClassHandle)
 		{
