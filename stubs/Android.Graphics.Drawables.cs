@@ -33,7 +33,7 @@ namespace Android.Graphics.Drawables {
 				args [1] = new JValue (top);
 				args [2] = new JValue (right);
 				args [3] = new JValue (bottom);
-				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (JNIEnv.GetObjectClass (Handle), "setBounds", "(IIII)V"), args);
+				JNIEnv.CallVoidMethod (Handle, JavaMethod ("setBounds", "(IIII)V"), args);
 				return;
 			}
 			Bounds.Left = left;

@@ -32,7 +32,7 @@ namespace Android.Views {
 			[Register ("getBackground", "()Landroid/graphics/drawable/Drawable;", "")]
 			get {
 				if (IsPeer)
-					return GetObject<Drawable> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (JNIEnv.GetObjectClass (Handle), "getBackground", "()Landroid/graphics/drawable/Drawable;")), JniHandleOwnership.TransferLocalRef);
+					return GetObject<Drawable> (JNIEnv.CallObjectMethod (Handle, JavaMethod ("getBackground", "()Landroid/graphics/drawable/Drawable;")), JniHandleOwnership.TransferLocalRef);
 				return background;
 			}
 			internal set { background = value; }
@@ -58,7 +58,7 @@ namespace Android.Widget {
 			[Register ("getDrawable", "()Landroid/graphics/drawable/Drawable;", "")]
 			get {
 				if (IsPeer)
-					return GetObject<Drawable> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (JNIEnv.GetObjectClass (Handle), "getDrawable", "()Landroid/graphics/drawable/Drawable;")), JniHandleOwnership.TransferLocalRef);
+					return GetObject<Drawable> (JNIEnv.CallObjectMethod (Handle, JavaMethod ("getDrawable", "()Landroid/graphics/drawable/Drawable;")), JniHandleOwnership.TransferLocalRef);
 				return drawable;
 			}
 		}
@@ -69,7 +69,7 @@ namespace Android.Widget {
 			if (IsPeer) {
 				JValue* args = stackalloc JValue [1];
 				args [0] = new JValue (drawable);
-				JNIEnv.CallVoidMethod (Handle, JNIEnv.GetMethodID (JNIEnv.GetObjectClass (Handle), "setImageDrawable", "(Landroid/graphics/drawable/Drawable;)V"), args);
+				JNIEnv.CallVoidMethod (Handle, JavaMethod ("setImageDrawable", "(Landroid/graphics/drawable/Drawable;)V"), args);
 				return;
 			}
 			this.drawable = drawable;

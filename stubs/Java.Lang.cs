@@ -26,6 +26,9 @@ namespace Java.Lang {
 		// Whether this is a managed peer, whose Java object stands behind its handle.
 		internal bool IsPeer => JNIEnv.Resolve (handle) != this;
 
+		// The method of that name and signature on the class of the Java object behind this handle.
+		internal IntPtr JavaMethod (string name, string signature) => JNIEnv.GetMethodID (JNIEnv.GetObjectClass (handle), name, signature);
+
 		protected virtual IntPtr ThresholdClass => JNIEnv.GetObjectClass (handle);
 
 		protected virtual Type ThresholdType => typeof (Object);
