@@ -78,6 +78,7 @@ namespace ImageViews.Rounded {
 				SetHandle (global::Android.Runtime.JNIEnv.StartCreateInstance (((object) this).GetType (), __id, __args),
 						JniHandleOwnership.TransferLocalRef);
 				global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, __id, __args);
+				global::System.GC.KeepAlive (bitmap);
 				return;
 			}
 

@@ -182,6 +182,7 @@ namespace ImageViews.Rounded
                 // construction can find this peer.
                 SetHandle(JNIEnv.StartCreateInstance(GetType(), signature, args), JniHandleOwnership.TransferLocalRef);
                 JNIEnv.FinishCreateInstance(Handle, signature, args);
+                System.GC.KeepAlive(context);
                 return;
             }
 
@@ -215,6 +216,8 @@ namespace ImageViews.Rounded
             {
                 SetHandle(JNIEnv.StartCreateInstance(GetType(), signature, args), JniHandleOwnership.TransferLocalRef);
                 JNIEnv.FinishCreateInstance(Handle, signature, args);
+                System.GC.KeepAlive(context);
+                System.GC.KeepAlive(attrs);
                 return;
             }
 
@@ -246,6 +249,8 @@ namespace ImageViews.Rounded
             {
                 SetHandle(JNIEnv.StartCreateInstance(GetType(), signature, args), JniHandleOwnership.TransferLocalRef);
                 JNIEnv.FinishCreateInstance(Handle, signature, args);
+                System.GC.KeepAlive(context);
+                System.GC.KeepAlive(attrs);
                 return;
             }
 
@@ -689,6 +694,7 @@ namespace ImageViews.Rounded
                 if (GetType() == ThresholdType)
                 {
                     JNIEnv.CallVoidMethod(Handle, id_setTileModeX_Landroid_graphics_Shader_TileMode_, args);
+                    System.GC.KeepAlive(value);
                     return;
                 }
                 JNIEnv.CallNonvirtualVoidMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "setTileModeX", "(Landroid/graphics/Shader$TileMode;)V"), args);
@@ -750,6 +756,7 @@ namespace ImageViews.Rounded
                 if (GetType() == ThresholdType)
                 {
                     JNIEnv.CallVoidMethod(Handle, id_setTileModeY_Landroid_graphics_Shader_TileMode_, args);
+                    System.GC.KeepAlive(value);
                     return;
                 }
                 JNIEnv.CallNonvirtualVoidMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "setTileModeY", "(Landroid/graphics/Shader$TileMode;)V"), args);
@@ -817,6 +824,7 @@ namespace ImageViews.Rounded
             if (GetType() == ThresholdType)
             {
                 JNIEnv.CallVoidMethod(Handle, id_setBackground_Landroid_graphics_drawable_Drawable_, args);
+                System.GC.KeepAlive(background);
                 return;
             }
             JNIEnv.CallNonvirtualVoidMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "setBackground", "(Landroid/graphics/drawable/Drawable;)V"), args);
@@ -854,6 +862,7 @@ namespace ImageViews.Rounded
             if (GetType() == ThresholdType)
             {
                 JNIEnv.CallVoidMethod(Handle, id_setBorderColor_Landroid_content_res_ColorStateList_, args);
+                System.GC.KeepAlive(colors);
                 return;
             }
             JNIEnv.CallNonvirtualVoidMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "setBorderColor", "(Landroid/content/res/ColorStateList;)V"), args);
