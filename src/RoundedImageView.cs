@@ -170,7 +170,7 @@ namespace ImageViews.Rounded
             JValue* args = stackalloc JValue[1];
             // The JValue holds only the raw handle of context. The KeepAlive below keeps the
             // wrapper, and so that reference, valid until the call returns.
-            args[0] = new JValue((IJavaObject)context);
+            args[0] = new JValue(context);
 
             // A managed subclass needs its own Java wrapper class, so Java overrides call back
             // into managed code. Creating it by the runtime type does this. Using class_ref would
@@ -209,8 +209,8 @@ namespace ImageViews.Rounded
 
             const string signature = "(Landroid/content/Context;Landroid/util/AttributeSet;)V";
             JValue* args = stackalloc JValue[2];
-            args[0] = new JValue((IJavaObject)context);
-            args[1] = new JValue((IJavaObject)attrs);
+            args[0] = new JValue(context);
+            args[1] = new JValue(attrs);
 
             if (GetType() != typeof(RoundedImageView))
             {
@@ -241,8 +241,8 @@ namespace ImageViews.Rounded
 
             const string signature = "(Landroid/content/Context;Landroid/util/AttributeSet;I)V";
             JValue* args = stackalloc JValue[3];
-            args[0] = new JValue((IJavaObject)context);
-            args[1] = new JValue((IJavaObject)attrs);
+            args[0] = new JValue(context);
+            args[1] = new JValue(attrs);
             args[2] = new JValue(defStyle);
 
             if (GetType() != typeof(RoundedImageView))
@@ -690,7 +690,7 @@ namespace ImageViews.Rounded
                     id_setTileModeX_Landroid_graphics_Shader_TileMode_ = JNIEnv.GetMethodID(class_ref, "setTileModeX", "(Landroid/graphics/Shader$TileMode;)V");
                 JValue* args = stackalloc JValue[1];
                 // A null value is passed as a zero handle.
-                args[0] = new JValue((IJavaObject)value);
+                args[0] = new JValue(value);
                 if (GetType() == ThresholdType)
                 {
                     JNIEnv.CallVoidMethod(Handle, id_setTileModeX_Landroid_graphics_Shader_TileMode_, args);
@@ -752,7 +752,7 @@ namespace ImageViews.Rounded
                 if (id_setTileModeY_Landroid_graphics_Shader_TileMode_ == System.IntPtr.Zero)
                     id_setTileModeY_Landroid_graphics_Shader_TileMode_ = JNIEnv.GetMethodID(class_ref, "setTileModeY", "(Landroid/graphics/Shader$TileMode;)V");
                 JValue* args = stackalloc JValue[1];
-                args[0] = new JValue((IJavaObject)value);
+                args[0] = new JValue(value);
                 if (GetType() == ThresholdType)
                 {
                     JNIEnv.CallVoidMethod(Handle, id_setTileModeY_Landroid_graphics_Shader_TileMode_, args);
@@ -820,7 +820,7 @@ namespace ImageViews.Rounded
             if (id_setBackground_Landroid_graphics_drawable_Drawable_ == System.IntPtr.Zero)
                 id_setBackground_Landroid_graphics_drawable_Drawable_ = JNIEnv.GetMethodID(class_ref, "setBackground", "(Landroid/graphics/drawable/Drawable;)V");
             JValue* args = stackalloc JValue[1];
-            args[0] = new JValue((IJavaObject)background);
+            args[0] = new JValue(background);
             if (GetType() == ThresholdType)
             {
                 JNIEnv.CallVoidMethod(Handle, id_setBackground_Landroid_graphics_drawable_Drawable_, args);
@@ -858,7 +858,7 @@ namespace ImageViews.Rounded
             if (id_setBorderColor_Landroid_content_res_ColorStateList_ == System.IntPtr.Zero)
                 id_setBorderColor_Landroid_content_res_ColorStateList_ = JNIEnv.GetMethodID(class_ref, "setBorderColor", "(Landroid/content/res/ColorStateList;)V");
             JValue* args = stackalloc JValue[1];
-            args[0] = new JValue((IJavaObject)colors);
+            args[0] = new JValue(colors);
             if (GetType() == ThresholdType)
             {
                 JNIEnv.CallVoidMethod(Handle, id_setBorderColor_Landroid_content_res_ColorStateList_, args);
