@@ -2,9 +2,7 @@ using Android.Content;
 using Android.Util;
 using Android.Graphics;
 using Android.Widget;
-using ImageViews.Rounded;
 
-using Java.Lang;
 using Android.Runtime;
 using Android.Content.Res;
 using Android.Graphics.Drawables;

@@ -1,8 +1,5 @@
 using System;
 using Android.Runtime;
-using Square.Picasso;
-using Android.Widget;
-using Android.Content.Res;
 
 namespace ImageViews.Rounded
 {
